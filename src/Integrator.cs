@@ -19,20 +19,20 @@ namespace ClassLibrary1
             _model.Time = _model.Time + Const.dt;
         }
         /// <summary>
-        /// Linear spring force on the gap between surfaces; a particle paired with itself gives
-        /// 0/0.
+        /// Linear spring force on the gap between surfaces, summed over every other particle.
         /// </summary>
         public void RecalculateForces()
         {
             foreach (var p1 in _model.Particles)
             {
+                p1.F = new Vector3D();
                 foreach (var p2 in _model.Particles)
-
+                    if (p2 != p1)
                 {
                     dx = (p2.R - p1.R).norma() - p2.D - p1.D;
                     F = Const.k * dx;
 
-                    p1.F = F * (p2.R - p1.R) / (p2.R - p1.R).norma();
+                    p1.F += F * (p2.R - p1.R) / (p2.R - p1.R).norma();
                 }
             }
         }
