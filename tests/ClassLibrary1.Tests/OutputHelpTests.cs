@@ -15,7 +15,6 @@ namespace ClassLibrary1.Tests
             p.V = new Vector3D(5, 0, -0.00004);
             model.Add(p);
             model.Add(new Particle(0, 0, 0));
-            StringWriter text = new StringWriter();
             CultureInfo before = CultureInfo.CurrentCulture;
             CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             try
