@@ -54,16 +54,16 @@ namespace ClassLibrary1
             double  dx, F;
             Vector3D n;
 
-            // Each unordered pair is visited twice, and each visit adds to both particles.
+            // Each unordered pair is visited once, and the visit adds to both particles.
             foreach (var p1 in this.Particles)
             {
                 foreach (var p2 in this.Particles)
-                    if (p2 != p1)
+                    if (p2.id > p1.id)
                     {
                         dx = (p2.R - p1.R).norma();
-                        // Lennard-Jones form with its minimum at dx = a; positive (repulsive)
-                        // below a, negative above.
-                        F = Const.D * (Math.Pow((Const.a / dx), 12) - 2 * Math.Pow((Const.a / dx), 6));
+                        // Lennard-Jones force, -dU/dx of the potential with its minimum at dx = a;
+                        // positive (repulsive) below a, negative above.
+                        F = 12 * Const.D / dx * (Math.Pow((Const.a / dx), 12) - Math.Pow((Const.a / dx), 6));
 
                         n = F * (p2.R - p1.R) / (p2.R - p1.R).norma();
                         // Minus here, plus on p2, keeps the pair's forces opposite and equal.

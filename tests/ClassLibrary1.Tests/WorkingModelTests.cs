@@ -45,8 +45,8 @@ namespace ClassLibrary1.Tests
         }
 
         [Theory]
-        [InlineData(0.8, -13.845041394)]
-        [InlineData(1.5, 0.335751288)]
+        [InlineData(0.8, -161.058269441)]
+        [InlineData(1.5, 0.640673189)]
         public void ForcesAreEqualOppositeAndRepulsiveOnlyWhenClose(double distance, double expectedX)
         {
             Particle p1 = new Particle(0, 0, 0);
@@ -56,7 +56,7 @@ namespace ClassLibrary1.Tests
             model.ResetForce();
             model.RecalculateForces();
 
-            // Both visits of the pair add the Lennard-Jones force, so each particle gets it twice.
+            // The pair is visited once: each particle gets -dU/dx = 12 D / x ((a/x)^12 - (a/x)^6) once.
             Assert.Equal(expectedX, p1.F.X, 6);
             Assert.Equal(-expectedX, p2.F.X, 6);
             Assert.Equal(0, p1.F.Y);
