@@ -46,7 +46,7 @@ namespace ClassLibrary1
 
             _particles.Add(p);
             // Ids start at 1 and follow insertion order.
-            _particles[_particles.Count() - 1].id = _particles.Count();
+            p.id = _particles.Count();
         }
 
         public void RecalculateForces()
@@ -95,11 +95,9 @@ namespace ClassLibrary1
         /// </summary>
         public void ResetForce()
         {
-            Vector3D nul;
             foreach (var item in this.Particles)
             {
-                nul = new Vector3D(0.0, 0.0, 0.0);
-                item.F = nul;
+                item.F = new Vector3D();
             }
         }
 
@@ -108,11 +106,9 @@ namespace ClassLibrary1
         /// </summary>
         public void Viscousity(double b)
         {
-            Vector3D v;
             foreach (var item in this.Particles)
             {
-                v = -1 * b * item.V;
-                item.F += v;
+                item.F -= b * item.V;
             }
         }
 
