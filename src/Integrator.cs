@@ -2,9 +2,6 @@ namespace ClassLibrary1
 {
     public class Integrator
     {
-        double F;
-
-        double dx = 1;
         WorkingModel _model;
         
         public Integrator(WorkingModel model)
@@ -29,8 +26,8 @@ namespace ClassLibrary1
                 foreach (var p2 in _model.Particles)
                     if (p2 != p1)
                 {
-                    dx = (p2.R - p1.R).norma() - p2.D - p1.D;
-                    F = Const.k * dx;
+                    double dx = (p2.R - p1.R).norma() - p2.D - p1.D;
+                    double F = Const.k * dx;
 
                     p1.F += F * (p2.R - p1.R) / (p2.R - p1.R).norma();
                 }
