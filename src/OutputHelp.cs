@@ -14,17 +14,17 @@ namespace ClassLibrary1
         {
             file.WriteLine(model.Particles.Count().ToString());
             file.WriteLine("Comment");
-            foreach (var l in model.Particles)
+            foreach (var particle in model.Particles)
             {
                 // en-US formatting keeps the decimal point a dot whatever the machine culture; F4
                 // rounds to four decimals.
-                file.WriteLine(l.id.ToString()
-                + " " + l.R.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                + " " + l.R.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                + " " + l.R.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                + " " + l.V.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                + " " + l.V.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
-                + " " + l.V.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")));
+                file.WriteLine(particle.id.ToString()
+                + " " + particle.R.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                + " " + particle.R.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                + " " + particle.R.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                + " " + particle.V.X.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                + " " + particle.V.Y.ToString("F4", CultureInfo.CreateSpecificCulture("en-US"))
+                + " " + particle.V.Z.ToString("F4", CultureInfo.CreateSpecificCulture("en-US")));
             }
 
         }
